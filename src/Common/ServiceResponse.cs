@@ -1,0 +1,6 @@
+namespace Dordenor.Common
+{
+    public class ServiceResponse
+    {
+    }
+}
